@@ -8,7 +8,6 @@ using N = System.Numerics;
 
 namespace UnityEngine;
 
-// Vector3 is System.Numerics.Vector3, with Unity's names.
 public static class Vector3Members
 {
     extension(ref Vector3 v)
@@ -44,7 +43,7 @@ public struct RaycastHit
 public struct Color
 {
     public float r, g, b;
-    public static Color yellow => new() { r = 1, g = 0.92f, b = 0.016f };
+    public static Color yellow => new() { r = 1, g = 1 };
 }
 
 public class Object
