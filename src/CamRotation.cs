@@ -32,9 +32,7 @@ public class CamRotation : MonoBehaviour
             // Requires target to be assigned. The camera looks along target.up, so it rolls with
             // the target rather than staying level with the world.
             var wantedRotation = Quaternion.LookRotation((target.position - transform.position), target.up);
-            // Slerp clamps t to 0..1, so any rotationDamping of 1 or more turns fully to
-            // wantedRotation in one frame.
-            transform.rotation = Quaternion.Slerp(transform.rotation, wantedRotation, rotationDamping);
+            transform.rotation = Quaternion.Slerp(transform.rotation, wantedRotation, rotationDamping * Time.deltaTime);
         }
         else
             transform.LookAt(target, target.up);

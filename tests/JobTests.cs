@@ -25,7 +25,11 @@ public class JobTests
     [Fact]
     public void MainCameraTurnsToLookAtItsTarget()
     {
-        Assert.Contains("looking <0.00, -0.32, 0.95>", Game.Run("frames 1"));
+        Assert.Contains("<0.00, -0.05, 1.00>", Game.Run("frames 1"));
+        Assert.Contains("<0.00, -0.32, 0.95>", Game.Run("frames 60"));
+        Game.Build();
+        Game.camSwitch.gameObject.GetComponent<CamRotation>().smoothRotation = false;
+        Assert.Contains("<0.00, -0.32, 0.95>", Game.Run("frames 1"));
     }
 
     [Fact]
@@ -38,9 +42,9 @@ public class JobTests
     [Fact]
     public void TouchOverTheObjectSwapsItsTextureForAgo()
     {
-        Game.Run("screen 480 800");
-        Assert.Contains("texture ,", Game.Run("touch 0 400"));
-        Assert.Contains("texture ago(Clone),", Game.Run("touch 240 400"));
+        Game.Run("screen 800 480");
+        Assert.Contains("texture ,", Game.Run("touch 0 240"));
+        Assert.Contains("texture ago(Clone),", Game.Run("touch 400 240"));
     }
 
     [Fact]
