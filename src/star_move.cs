@@ -13,21 +13,11 @@ public class star_move : MonoBehaviour
         // Moves one unit per frame down local y and z, so speed depends on frame rate.
         transform.Translate(0, translation, translation);
         var localScale = transform.localScale;
-        float x;
         // Every frame, each axis of the scale is forced to 1.5, overriding the prefab's scale.
-        x = (localScale.x = 1.5f);
-        Vector3 value;
-        transform.localScale = (value = localScale);
-        var localScale_ = transform.localScale;
-        float y;
-        y = (localScale_.y = 1.5f);
-        Vector3 value_;
-        transform.localScale = (value_ = localScale_);
-        var localScale_0 = transform.localScale;
-        float z;
-        z = (localScale_0.z = 1.5f);
-        Vector3 value_0;
-        transform.localScale = (value_0 = localScale_0);
+        localScale.x = 1.5f;
+        localScale.y = 1.5f;
+        localScale.z = 1.5f;
+        transform.localScale = localScale;
     }
 
     public virtual void Main()
