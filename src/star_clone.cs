@@ -32,20 +32,20 @@ public class star_clone : MonoBehaviour
         y = default(float);
         if (start > 0)
         {
-            var size = Random.Range(0, (int)(10));
+            var size = Random.Range(0, 10);
             // size > 6 holds for 3 of 10 values. Combined with the 1% check, a star spawns on
             // about 0.3% of frames.
             if (size > 6 && !(Random.value <= 0.99f))
             {
                 // x falls in -50..100 and y in 50..250. z is 40..69 and the X tilt is 240..329
                 // degrees.
-                x = ((Random.value * (int)(150)) - (int)(50));
-                y = ((Random.value * (int)(200)) + (int)(50));
-                var num = Random.Range(0, (int)(90));
-                var random_pointer = Random.Range(0, (int)(30));
+                x = ((Random.value * 150) - 50);
+                y = ((Random.value * 200) + 50);
+                var num = Random.Range(0, 90);
+                var random_pointer = Random.Range(0, 30);
                 GameObject star = (GameObject)Instantiate(star2, new Vector3(x, y, 40 + random_pointer), Quaternion.Euler(240 + num, 90, -20));
                 // Each star lives for 1.2 seconds.
-                Destroy((Object)star, 1.2f);
+                Destroy(star, 1.2f);
             }
         }
     }
