@@ -41,9 +41,9 @@ public class star_clone : MonoBehaviour
                 // degrees.
                 x = ((Random.value * 150) - 50);
                 y = ((Random.value * 200) + 50);
-                var num = Random.Range(0, 90);
-                var random_pointer = Random.Range(0, 30);
-                GameObject star = (GameObject)Instantiate(star2, new Vector3(x, y, 40 + random_pointer), Quaternion.Euler(240 + num, 90, -20));
+                var tilt = Random.Range(0, 90);
+                var depth = Random.Range(0, 30);
+                GameObject star = (GameObject)Instantiate(star2, new Vector3(x, y, 40 + depth), Quaternion.Euler(240 + tilt, 90, -20));
                 // Each star lives for 1.2 seconds.
                 Destroy(star, 1.2f);
             }
