@@ -20,7 +20,7 @@ public class random : MonoBehaviour
         {
             x = ((Random.value * 9) - 4.5f);
             y = ((Random.value * 9) - 4.5f);
-            Instantiate(obj, new Vector3(x, 3 , y), Quaternion.identity);
+            Instantiate((Object)obj, new Vector3(x, 3 , y), Quaternion.identity);
         }
     }
 
