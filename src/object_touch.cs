@@ -18,7 +18,7 @@ public class object_touch : MonoBehaviour
                 var ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
                 RaycastHit hit = default(RaycastHit);
                 Debug.DrawRay(ray.origin, (ray.direction * 100), Color.yellow);
-                if (Physics.Raycast(ray, out hit))
+                if (Physics.Raycast(ray, out hit) && hit.transform == transform)
                     renderer.material.mainTexture = (Texture)Instantiate(Resources.Load("ago"));
             }
     }

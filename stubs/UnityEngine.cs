@@ -38,6 +38,7 @@ public struct Ray
 
 public struct RaycastHit
 {
+    public Transform transform;
 }
 
 public struct Color
@@ -171,14 +172,14 @@ public class Physics
 {
     public static bool Raycast(Ray ray, out RaycastHit hit)
     {
-        hit = default;
-        return GameObject.scene.Any(g =>
+        hit = new() { transform = GameObject.scene.Where(g =>
         {
             var c = g.GetComponent<SphereCollider>();
             var toCenter = g.transform.position - ray.origin;
             var along = Vector3.Dot(toCenter, ray.direction);
             return c != null && along >= 0 && toCenter.LengthSquared() - along * along <= c.radius * c.radius;
-        });
+        }).Select(g => g.transform).MinBy(t => Vector3.Dot(t.position - ray.origin, ray.direction)) };
+        return hit.transform != null;
     }
 }
 

@@ -42,8 +42,12 @@ public class JobTests
     [Fact]
     public void TouchOverTheObjectSwapsItsTextureForAgo()
     {
+        var other = new GameObject("Other");
+        other.AddComponent<SphereCollider>();
+        other.transform.position = new Vector3(3, 0, 0);
+        GameObject.scene.Add(other);
         Game.Run("screen 800 480");
-        Assert.Contains("texture ,", Game.Run("touch 0 240"));
+        Assert.Contains("texture ,", Game.Run("touch 538 240"));
         Assert.Contains("texture ago(Clone),", Game.Run("touch 400 240"));
     }
 
